@@ -88,9 +88,7 @@ namespace CustomBar
             Brush brush = new SolidBrush(ForeColor);
 			//get absolute difference between minimum and maximum
             float rangeSpace = Math.Abs(max) + Math.Abs(min);
-            // rangeSpace cancels out here, so the origin is always half the width, whatever the
-            // bounds are. For a width of 235 this gives 117.
-            int zero = (int)(this.Width * (rangeSpace / 2 / rangeSpace));
+            int zero = (int)(this.Width * Math.Abs(min) / rangeSpace);
             // Only an exact 0 draws the one-pixel line.
             if (actVal == 0) //just draw little line if the value is at 0
             {
@@ -116,6 +114,7 @@ namespace CustomBar
 
         private void Pbar_SizeChanged(object sender, EventArgs e)
         {
+            this.Invalidate();
         }
         
         #region Component Designer generated code
@@ -145,6 +144,7 @@ namespace CustomBar
             this.DoubleBuffered = true;
             this.Name = "Pbar";
             this.Size = new System.Drawing.Size(235, 37);
+            this.SizeChanged += new System.EventHandler(this.Pbar_SizeChanged);
             this.ResumeLayout(false);
 
         }
