@@ -10,7 +10,7 @@ namespace Tests
         [Fact]
         public void ValueIsClampedToTheBounds()
         {
-            var bar = new CustomBar.CustomBar();
+            CustomBar.CustomBar bar = new CustomBar.CustomBar();
             bar.Value = 150;
             Assert.Equal(100, bar.Value);
             bar.Value = -5;
@@ -22,7 +22,7 @@ namespace Tests
         [Fact]
         public void BoundsStayApartAndLeaveValueAsItWas()
         {
-            var bar = new CustomBar.CustomBar();
+            CustomBar.CustomBar bar = new CustomBar.CustomBar();
             bar.Value = 80;
             bar.Minimum = 150;
             Assert.Equal(99, bar.Minimum);
@@ -38,14 +38,14 @@ namespace Tests
         [InlineData(-50, 150, -50, 0, 49)]
         public void BarRunsOutFromZero(float min, float max, float value, int first, int last)
         {
-            var bar = new CustomBar.CustomBar();
+            CustomBar.CustomBar bar = new CustomBar.CustomBar();
             bar.Width = 200;
             bar.Minimum = min;
             bar.Maximum = max;
             bar.Value = value;
-            var bitmap = new Bitmap(bar.Width, bar.Height);
+            Bitmap bitmap = new Bitmap(bar.Width, bar.Height);
             bar.DrawToBitmap(bitmap, new Rectangle(0, 0, bar.Width, bar.Height));
-            var columns = Enumerable.Range(0, bar.Width)
+            System.Collections.Generic.IEnumerable<int> columns = Enumerable.Range(0, bar.Width)
                 .Where(x => bitmap.GetPixel(x, bar.Height / 2).ToArgb() == bar.ForeColor.ToArgb());
             Assert.Equal(Enumerable.Range(first, last - first + 1), columns);
         }
@@ -53,7 +53,7 @@ namespace Tests
         [Fact]
         public void ResizeRedrawsTheBar()
         {
-            var bar = new CustomBar.CustomBar();
+            CustomBar.CustomBar bar = new CustomBar.CustomBar();
             IntPtr handle = bar.Handle;
             int invalidated = 0;
             bar.Invalidated += (sender, e) => invalidated++;
