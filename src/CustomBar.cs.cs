@@ -87,8 +87,8 @@ namespace CustomBar
 			// sets cool progress bar colour
             Brush brush = new SolidBrush(ForeColor);
 			//get absolute difference between minimum and maximum
-            float rangeSpace = Math.Abs(max) + Math.Abs(min);
-            int zero = (int)(this.Width * Math.Abs(min) / rangeSpace);
+            float rangeSpace = Math.Abs(max - min);
+            int zero = (int)(this.Width * -min / rangeSpace);
             // Only an exact 0 draws the one-pixel line.
             if (actVal == 0) //just draw little line if the value is at 0
             {

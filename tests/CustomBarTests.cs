@@ -36,6 +36,7 @@ namespace Tests
         [InlineData(0, 100, 0, 0, 0)]
         [InlineData(0, 100, 100, 0, 199)]
         [InlineData(-50, 150, -50, 0, 49)]
+        [InlineData(10, 100, 55, 0, 99)]
         public void BarRunsOutFromZero(float min, float max, float value, int first, int last)
         {
             CustomBar.CustomBar bar = new CustomBar.CustomBar();
